@@ -302,6 +302,8 @@ namespace BedienprogrammSenke
 
             try
             {
+                // Mono raises no DataReceived, so there each tick first hands waiting input on.
+                if (Type.GetType("Mono.Runtime") != null && serialPort1.BytesToRead > 0) serialPort1_DataReceived(serialPort1, null);
                 if (fehler_kommunikation >= 5) //Fehler ab 5 Meldungen
                 {
                     timer1.Enabled = false;
