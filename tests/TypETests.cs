@@ -169,7 +169,9 @@ namespace BedienprogrammSenke.Tests
                     "exttrig?", "trig1?", "trig2?", "trig1sw?", "trig2sw?", "kid1f?", "kid1l?", "kid2f?",
                     "kid2l?", "kid3f?", "kid3l?", "filter?", "idaf?", "shutd?", "meld?" })
                     Assert.Equal(zeile == "" ? "" : zeile + "\r", Takte());
+                Ausloesen(Feld<NumericEdit>("numericEdit3"), "OnKeyPress", new KeyPressEventArgs('\r'));
                 Assert.Equal("ii?\r", Takte(36));
+                Assert.Equal("ui?\rumess?\rri?\rpi?\rid?\ris?\r", Takte(6));
             });
         }
 
