@@ -16,6 +16,14 @@ namespace BedienprogrammSenke
         /// </summary>
         private void serialPort1_DataReceived(object sender, System.IO.Ports.SerialDataReceivedEventArgs e)
         {
+            // The port raises this event on a worker thread; the controls below may only be set on
+            // the UI thread, so the call is handed over to it and reads the port there.
+            if (InvokeRequired)
+            {
+                BeginInvoke(new SerialDataReceivedEventHandler(serialPort1_DataReceived), sender, e);
+                return;
+            }
+
             int i, j;
             double u;
             string[] Zeile = new string[100000];

@@ -187,6 +187,24 @@ namespace BedienprogrammSenke.Tests
                 Assert.Equal(2.5, Feld<Meter>("meter1").Value);
                 Assert.Equal(0.7, Feld<Slide>("slide6").Value);
                 Assert.Equal(0, Feld<NumericEdit>("numericEdit8").Value);
+
+                // On Windows the port raises DataReceived on a worker thread; the reply still lands on the UI thread.
+                Thread ui = Thread.CurrentThread, gesetzt = null;
+                NumericEdit numericEdit1 = Feld<NumericEdit>("numericEdit1");
+                numericEdit1.ValueChanged += delegate { gesetzt = Thread.CurrentThread; };
+                paar.Geraet.Write("id=4321\n\r");
+                while (Feld<SerialPort>("serialPort1").BytesToRead < 9) Thread.Sleep(5);
+                MethodInfo empfangen = typeof(TypE).GetMethod("serialPort1_DataReceived", BindingFlags.NonPublic | BindingFlags.Instance);
+                Thread worker = new Thread(() =>
+                {
+                    try { empfangen.Invoke(form, new object[] { Feld<SerialPort>("serialPort1"), null }); }
+                    catch (Exception) { }
+                });
+                worker.Start();
+                worker.Join();
+                for (DateTime ende = DateTime.Now.AddSeconds(1); gesetzt == null && DateTime.Now < ende; Thread.Sleep(5)) Application.DoEvents();
+                Assert.Equal(4321, numericEdit1.Value);
+                Assert.Same(ui, gesetzt);
             });
         }
 
