@@ -533,23 +533,24 @@ namespace BedienprogrammSenke
             numericEdit6.Value = slide5.Value * 1000;
         }
         /// <summary>
-        /// Power setpoint. A value that lies strictly within genauigkeitp of the slide's value is
+        /// Power setpoint. A value that lies strictly within genauigkeitp of the setting the slide shows is
         /// pushed out to exactly that distance before it is sent.
         /// </summary>
         private void numericEdit6_ValueChanged(object sender, EventArgs e)
         {
             double zahl;
             // The slide still holds the previous value here, because it is updated only below. The
-            // comparison is therefore against the old setting. Example: slide 2, genauigkeitp 0.5,
-            // edit 2.2 sends "p 2.5". An edit of 1.7 sends "p 1.5". A value equal to the slide, or
-            // exactly 0.5 away from it, is sent unchanged.
-            if (numericEdit6.Value < (slide5.Value + GlobalRef.genauigkeitp) && numericEdit6.Value > slide5.Value)
+            // comparison is therefore against the old setting, which the slide shows in 1/1000 of the
+            // edit's unit. Example: slide 2, genauigkeitp 0.5, edit 2000.2 sends "p 2000.5". An edit
+            // of 1999.7 sends "p 1999.5". A value equal to the setting, or exactly 0.5 away from it,
+            // is sent unchanged.
+            if (numericEdit6.Value < (slide5.Value * 1000 + GlobalRef.genauigkeitp) && numericEdit6.Value > slide5.Value * 1000)
             {
-                zahl = slide5.Value + GlobalRef.genauigkeitp;
+                zahl = slide5.Value * 1000 + GlobalRef.genauigkeitp;
             }
-            else if (numericEdit6.Value > (slide5.Value - GlobalRef.genauigkeitp) && numericEdit6.Value < slide5.Value)
+            else if (numericEdit6.Value > (slide5.Value * 1000 - GlobalRef.genauigkeitp) && numericEdit6.Value < slide5.Value * 1000)
             {
-                zahl = slide5.Value - GlobalRef.genauigkeitp;
+                zahl = slide5.Value * 1000 - GlobalRef.genauigkeitp;
             }
             else
             {

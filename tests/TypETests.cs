@@ -226,11 +226,11 @@ namespace BedienprogrammSenke.Tests
                 Assert.Equal("id 5000\r", Takte());
                 Assert.Contains("id?\r", Takte(60));
 
-                // genauigkeitp 0.5: a value just above the slide is pushed to slide + 0.5.
-                Eingeben("numericEdit6", "0.3");
-                Assert.Equal("p 0.5\r", Takte());
-                Eingeben("numericEdit6", "2");
-                Assert.Equal("p 2\r", Takte());
+                // genauigkeitp 0.5: a value just above the slide's setting is pushed to it + 0.5.
+                Eingeben("numericEdit6", "700");
+                Eingeben("numericEdit6", "1");
+                Eingeben("numericEdit6", "1.3");
+                Assert.Equal("p 700\rp 1\rp 1.5\r", Takte(3));
             });
         }
 
