@@ -533,8 +533,8 @@ namespace BedienprogrammSenke
             numericEdit6.Value = slide5.Value * 1000;
         }
         /// <summary>
-        /// Power setpoint. A value that lies strictly within genauigkeitp of the setting the slide shows is
-        /// pushed out to exactly that distance before it is sent.
+        /// Power setpoint. A value that lies strictly within genauigkeitp of the setting the slide
+        /// shows is pushed out to exactly that distance before it is sent.
         /// </summary>
         private void numericEdit6_ValueChanged(object sender, EventArgs e)
         {
