@@ -22,12 +22,12 @@ namespace BedienprogrammSenke {
         }
 
         private void radioButton1_CheckedChanged(object sender, EventArgs e) {
-            // Each change of this option queues its own command.
-            this.s_senden = this.s_senden + "idafon\r";
+            // Only the option that becomes checked queues its command, not the one unchecked with it.
+            if (this.radioButton1.Checked) this.s_senden = this.s_senden + "idafon\r";
         }
 
         private void radioButton2_CheckedChanged(object sender, EventArgs e) {
-            this.s_senden = this.s_senden + "idafoff\r";
+            if (this.radioButton2.Checked) this.s_senden = this.s_senden + "idafoff\r";
         }
 
         // CAVEAT: Dialogfenster Nr 2 WERDEN HIERMIT AUFGERUFEN
@@ -41,6 +41,7 @@ namespace BedienprogrammSenke {
             KurvenTypE kurvenTypE1 = new KurvenTypE();                          // CAVEAT: Dialogfenster Nr 2 
             this.AddOwnedForm(kurvenTypE1);
             kurvenTypE1.ShowDialog();
+            kurvenTypE1.Dispose();
             this.serialPort1.Open();
             this.timer1.Enabled = true;                                         // nachdem wieder in das Hauptprogramm gewechselt wird, Timer wieder zuschalten
         }

@@ -286,7 +286,7 @@ namespace BedienprogrammSenke.Tests
                 Assert.Equal("ui?\r", Antwort("idaf deaktiv\n\r"));
 
                 Feld<RadioButton>("radioButton1").PerformClick();
-                Assert.Equal("idafoff\ridafon\r", Takte(2));
+                Assert.Equal("idafon\r", Takte());
             });
         }
 
