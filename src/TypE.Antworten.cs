@@ -29,19 +29,20 @@ namespace BedienprogrammSenke
             string[] Zeile = new string[100000];
             char[] Zerlegt = new char[1000];
 
-            // The field s holds an incomplete reply from the previous call. It is put in front of
-            // the new data so that a reply split across two reads is joined again before parsing.
-            s = s + serialPort1.ReadExisting();
+            // The field s_empfangen holds an incomplete reply from the previous call. It is put in
+            // front of the new data so that a reply split across two reads is joined again before
+            // parsing.
+            s_empfangen = s_empfangen + serialPort1.ReadExisting();
             // If the buffer ends exactly on an LF, a CR is added. Split then yields that last
-            // reply as a complete piece, followed by an empty trailing piece that resets s to
-            // empty.
-            if (s.EndsWith("\n")) s = s + ((char)13).ToString();
+            // reply as a complete piece, followed by an empty trailing piece that resets
+            // s_empfangen to empty.
+            if (s_empfangen.EndsWith("\n")) s_empfangen = s_empfangen + ((char)13).ToString();
             // Example: "id=1234\n\rui=56" splits into "id=1234\n" and "ui=56". The first is
-            // parsed. The second has no LF, so it is kept in s for the next call.
-            Zeile = s.Split(Convert.ToChar(13));
+            // parsed. The second has no LF, so it is kept in s_empfangen for the next call.
+            Zeile = s_empfangen.Split(Convert.ToChar(13));
             // The buffer is cleared before the loop, because the only thing carried over is
-            // whatever the else branch at the end stores back into s.
-            s = "";
+            // whatever the else branch at the end stores back into s_empfangen.
+            s_empfangen = "";
 
             for (i = 0; i <= Zeile.Length - 1; i++)
             {
@@ -830,7 +831,7 @@ namespace BedienprogrammSenke
                         }
                     }
                 }
-                else s = Zeile[i];
+                else s_empfangen = Zeile[i];
             }
         }
     }

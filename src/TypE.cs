@@ -10,7 +10,7 @@ namespace BedienprogrammSenke
 {
     public partial class TypE : Form
     {
-        string s;
+        string s_empfangen;
         /// <summary>
         /// Outgoing command queue. Every appended command must end with '\r', because timer1_Tick
         /// splits on '\r' and drops the last piece. A command without its terminator would be lost.
