@@ -26,8 +26,8 @@ namespace BedienprogrammSenke
 
             int i, j;
             double u;
-            string[] Zeile = new string[100000];
-            char[] Zerlegt = new char[1000];
+            string[] Zeile;
+            char[] Zerlegt;
 
             // The field s_empfangen holds an incomplete reply from the previous call. It is put in
             // front of the new data so that a reply split across two reads is joined again before
@@ -36,10 +36,10 @@ namespace BedienprogrammSenke
             // If the buffer ends exactly on an LF, a CR is added. Split then yields that last
             // reply as a complete piece, followed by an empty trailing piece that resets
             // s_empfangen to empty.
-            if (s_empfangen.EndsWith("\n")) s_empfangen = s_empfangen + ((char)13).ToString();
+            if (s_empfangen.EndsWith("\n")) s_empfangen = s_empfangen + "\r";
             // Example: "id=1234\n\rui=56" splits into "id=1234\n" and "ui=56". The first is
             // parsed. The second has no LF, so it is kept in s_empfangen for the next call.
-            Zeile = s_empfangen.Split(Convert.ToChar(13));
+            Zeile = s_empfangen.Split('\r');
             // The buffer is cleared before the loop, because the only thing carried over is
             // whatever the else branch at the end stores back into s_empfangen.
             s_empfangen = "";

@@ -16,9 +16,8 @@ namespace BedienprogrammSenke {
         /// Deshalb muss hier nur das 'filter ?' noch i.d. Sendung eingefügt werden
         /// </summary>
         private void numericEdit19_KeyPress(object sender, KeyPressEventArgs e) {
-            // Only Enter (character 13) asks for the filter readback; any other key clears the
-            // request.
-            if (e.KeyChar == 13) this.filter_abfragen = true; else this.filter_abfragen = false;
+            // Only Enter asks for the filter readback; any other key clears the request.
+            if (e.KeyChar == '\r') this.filter_abfragen = true; else this.filter_abfragen = false;
         }
 
         private void radioButton1_CheckedChanged(object sender, EventArgs e) {

@@ -177,8 +177,6 @@ namespace BedienprogrammSenke
         /// </summary>
         private void TypE_Load(object sender, EventArgs e)
         {
-            System.Threading.Timer timer1 = new System.Threading.Timer(MyCallBack1, null, 100, 100);
-
             this.Text = GlobalRef.ueberschrift;
             //Ranges an Einstellungen anpassen
             numericEdit1.Range = new NationalInstruments.UI.Range(0, GlobalRef.maxid);
@@ -298,7 +296,7 @@ namespace BedienprogrammSenke
         private void timer1_Tick(object sender, EventArgs e)
         {
             int i;
-            string[] s_senden_teil = new string[1000];
+            string[] s_senden_teil;
 
             try
             {
@@ -394,10 +392,6 @@ namespace BedienprogrammSenke
                 MessageBox.Show(ex.Message, "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
-        private static void MyCallBack1(Object state)
-        {
-            // This method will be called when the callback occurs.
-        } // end method MyCallBack
         private void button2_Click(object sender, EventArgs e)
         {
             s_senden += "meldl\r";
