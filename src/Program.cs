@@ -23,18 +23,18 @@ namespace BedienprogrammSenke
         /// </summary>
         internal static void einstellungen_laden()
         {
-            NameValueCollection e = ConfigurationManager.AppSettings;
-            GlobalRef.ueberschrift = e["ueberschrift"];
-            GlobalRef.com_port = e["com_port"];
-            GlobalRef.baudrate = int.Parse(e["baudrate"]);
-            GlobalRef.maxid = int.Parse(e["maxid"]);
-            GlobalRef.maxis = int.Parse(e["maxis"]);
-            GlobalRef.maxu = int.Parse(e["maxu"]);
-            GlobalRef.maxr = int.Parse(e["maxr"]);
-            GlobalRef.maxp = int.Parse(e["maxp"]);
-            GlobalRef.maxrist = int.Parse(e["maxrist"]);
-            GlobalRef.maxpist = int.Parse(e["maxpist"]);
-            GlobalRef.genauigkeitp = double.Parse(e["genauigkeitp"], CultureInfo.InvariantCulture);
+            NameValueCollection einstellungen = ConfigurationManager.AppSettings;
+            GlobalRef.ueberschrift = einstellungen["ueberschrift"];
+            GlobalRef.com_port = einstellungen["com_port"];
+            GlobalRef.baudrate = int.Parse(einstellungen["baudrate"]);
+            GlobalRef.maxid = int.Parse(einstellungen["maxid"]);
+            GlobalRef.maxis = int.Parse(einstellungen["maxis"]);
+            GlobalRef.maxu = int.Parse(einstellungen["maxu"]);
+            GlobalRef.maxr = int.Parse(einstellungen["maxr"]);
+            GlobalRef.maxp = int.Parse(einstellungen["maxp"]);
+            GlobalRef.maxrist = int.Parse(einstellungen["maxrist"]);
+            GlobalRef.maxpist = int.Parse(einstellungen["maxpist"]);
+            GlobalRef.genauigkeitp = double.Parse(einstellungen["genauigkeitp"], CultureInfo.InvariantCulture);
             GlobalRef.einstellungen_ok = true;
         }
     }
